@@ -17,16 +17,16 @@ namespace BelvaVio.Preconf.Interface
             // Each line must hold seven semicolon-separated fields in this order, Gender matching
             // a Gender member name or number; a blank or shorter line throws and aborts the whole
             // read.
-            return lines.Select(s => new { s, employee = s.Split(';') })
-                        .Select(e => new Employee
+            return lines.Select(s => s.Split(';'))
+                        .Select(fields => new Employee
                         {
-                            No = e.employee[0],
-                            FirstName = e.employee[1],
-                            MiddleName = e.employee[2],
-                            LastName = e.employee[3],
-                            Initials = e.employee[4],
-                            JobTitle = e.employee[5],
-                            Gender = (Gender) Enum.Parse(typeof(Gender), e.employee[6])
+                            No = fields[0],
+                            FirstName = fields[1],
+                            MiddleName = fields[2],
+                            LastName = fields[3],
+                            Initials = fields[4],
+                            JobTitle = fields[5],
+                            Gender = (Gender) Enum.Parse(typeof(Gender), fields[6])
                         })
                         .ToArray();
         }
